@@ -108,7 +108,7 @@ namespace KontextmenuCreator
                     DialogResult dr = MessageBox.Show(aktItem + " entfernen?", "Programm entfernen ?", MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
                     if (dr == DialogResult.OK)
                     {
-                        Registry.ClassesRoot.DeleteSubKeyTree("\\Directory\\Background\\shell\\" + aktItem);
+                        Registry.ClassesRoot.DeleteSubKeyTree("Directory\\Background\\shell\\" + aktItem);
                         MessageBox.Show("Programm " + aktItem + " wurde entfernt!", "Programm entfernt", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     }
                 }

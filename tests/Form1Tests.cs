@@ -143,5 +143,26 @@ namespace KontextmenuCreator.Tests
             Assert.Equal(new[] { "tool.exe" }, Listed());
             Assert.Equal(new[] { "cmd", "tool.exe" }, Entries());
         }
+
+        [Fact]
+        public void DeleteRemovesEachCheckedEntryAfterOk()
+        {
+            Add("/opt/a.exe", "a.exe");
+            Add("/opt/b.exe", "b.exe");
+            Click("btnSuche");
+            CheckedListBox list = Find<CheckedListBox>("chkProg");
+
+            Assert.Equal(new[] { ": Bitte Programm auswählen" }, Click("btnDelete"));
+            Assert.Equal(new[] { "a.exe", "b.exe", "cmd" }, Entries());
+
+            list.SetItemChecked(list.Items.IndexOf("a.exe"), true);
+            Assert.Equal(new[] { "Programm entfernen ?: a.exe entfernen?" }, Click("btnDelete", "Cancel"));
+            Assert.Equal(new[] { "a.exe", "b.exe", "cmd" }, Entries());
+
+            list.SetItemChecked(list.Items.IndexOf("a.exe"), true);
+            Assert.Equal(new[] { "Programm entfernen ?: a.exe entfernen?", "Programm entfernt: Programm a.exe wurde entfernt!" }, Click("btnDelete", "OK"));
+            Assert.Equal(new[] { "b.exe", "cmd" }, Entries());
+            Assert.Equal(new[] { "b.exe" }, Listed());
+        }
     }
 }
