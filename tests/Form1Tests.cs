@@ -76,11 +76,11 @@ namespace KontextmenuCreator.Tests
             return boxes;
         }
 
-        void Add(string path, string name)
+        List<string> Add(string path, string name)
         {
             Find<TextBox>("txtProgramm").Text = path;
             Find<TextBox>("txtProgrammName").Text = name;
-            Click("btnProgHin");
+            return Click("btnProgHin");
         }
 
         [Fact]
@@ -110,10 +110,7 @@ namespace KontextmenuCreator.Tests
         [Fact]
         public void AddWritesCommandAndIcon()
         {
-            Find<TextBox>("txtProgramm").Text = "/opt/My Tool/tool.exe";
-            Find<TextBox>("txtProgrammName").Text = "tool.exe";
-
-            Assert.Equal(new[] { "Information: Programm tool.exe wurde erfolgreich zum Kontextmenu hinzugefügt" }, Click("btnProgHin"));
+            Assert.Equal(new[] { "Information: Programm tool.exe wurde erfolgreich zum Kontextmenu hinzugefügt" }, Add("/opt/My Tool/tool.exe", "tool.exe"));
             Assert.Equal("\"/opt/My Tool/tool.exe\"", Registry.ClassesRoot.OpenSubKey(Shell + "\\tool.exe\\command").GetValue(""));
             Assert.Equal("\"/opt/My Tool/tool.exe\"", Registry.ClassesRoot.OpenSubKey(Shell + "\\tool.exe").GetValue("icon"));
         }
@@ -124,10 +121,7 @@ namespace KontextmenuCreator.Tests
         [InlineData("/opt/tool.exe", "cmd", "Bitte anderen Programm-Namen auswählen!")]
         public void AddRefusesAndWritesNothing(string path, string name, string message)
         {
-            Find<TextBox>("txtProgramm").Text = path;
-            Find<TextBox>("txtProgrammName").Text = name;
-
-            Assert.Equal(new[] { "Fehler: " + message }, Click("btnProgHin"));
+            Assert.Equal(new[] { "Fehler: " + message }, Add(path, name));
             Assert.Equal(new[] { "cmd" }, Entries());
             Assert.Equal(CmdCommand, Registry.ClassesRoot.OpenSubKey(Shell + "\\cmd\\command").GetValue(""));
         }
