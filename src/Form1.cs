@@ -83,6 +83,7 @@ namespace KontextmenuCreator
             chkProg.Items.Clear();
             RegistryKey RegKey = Registry.ClassesRoot.OpenSubKey("Directory\\Background\\shell");
             string[] SubKeys = RegKey.GetSubKeyNames();
+            RegKey.Close();
             for (int i = 0; i < SubKeys.Length; i++)
             {
                 string aktKey = SubKeys[i];
