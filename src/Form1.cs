@@ -67,12 +67,12 @@ namespace KontextmenuCreator
                 RegKey2.SetValue("icon", '"' + txtProgramm.Text + '"', RegistryValueKind.String);
                 RegKey2.Close();
 
-                System.Windows.Forms.MessageBox.Show("Programm " + txtProgrammName.Text + " wurde erfolgreich zum Kontextmenu hinzugefügt", "Information", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
+                MessageBox.Show("Programm " + txtProgrammName.Text + " wurde erfolgreich zum Kontextmenu hinzugefügt", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
             }
             catch (Exception ex)
             {
-                System.Windows.Forms.MessageBox.Show(ex.ToString());
+                MessageBox.Show(ex.ToString());
             }
         }
 
